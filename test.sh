@@ -1,13 +1,14 @@
 #!/bin/bash
 rm -f src/App_Data/BackEnd.db jar
 ./start.sh > /dev/null &
-for i in $(seq 300); do curl -sf localhost:8080 > /dev/null && break; sleep 1; done
+curl -s --retry 300 --retry-delay 1 --retry-connrefused localhost:8080 > /dev/null
 p=0 f=0
 t() {
     r=$(curl -sfL -b jar -c jar "localhost:8080/${@:3}") && [ $(grep -c "$2" <<< "$r") = $1 ] && p=$((p+1)) || { f=$((f+1)); echo "FAIL: $*"; }
 }
 t 1 'type="password"' Home/Login
 t 1 denied Home/Index
+t 1 denied Admin/Reservation
 t 1 false "Home/CheckLogin?username=admin&password=x"
 t 1 true "Home/CheckLogin?username=admin&password=admin"
 t 1 "Welcome admin" Home/Index

@@ -1,4 +1,5 @@
 using MarocFlight.DAL;
+using MarocFlight.Helper;
 using MarocFlight.Models;
 using MarocFlight.Repository;
 using Newtonsoft.Json;
@@ -9,6 +10,7 @@ using System.Web.Mvc;
 
 namespace MarocFlight.Controllers
 {
+    [AuthorizationFilter]
     public class AdminController : Controller
     {
         public GenericUnitOfWork _unitOfWork = new GenericUnitOfWork();

@@ -2,6 +2,6 @@
 <script runat="server">
     void Application_Start()
     {
-        System.Web.Routing.RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+        System.Web.Routing.RouteTable.Routes.MapRoute("Default", "{controller}/{action}", new { controller = "Home", action = "Index" });
     }
 </script>

@@ -24,9 +24,9 @@ namespace MarocFlight.Controllers
         public JsonResult CheckLogin(string username, string password)
         {
             dbMarocFlightEntities db = new dbMarocFlightEntities();
-            var data = db.Tbl_Login.Where(x => x.Username == username && x.Password == password).SingleOrDefault();
+            var data = db.Tbl_Login.Where(x => x.Username == username).SingleOrDefault();
             bool msg = true;
-            if (data != null)
+            if (data != null && BCrypt.Net.BCrypt.Verify(password, data.Password))
             {
                 Session["Username"] = data.Username;
                 msg = true;
